@@ -29,7 +29,11 @@ namespace UnityEngine
             if (obj.destroyed) return;
             obj.destroyed = true;
             Engine.objects.Remove(obj);
-            foreach (Component c in obj.components) c.Call("OnDestroy");
+            foreach (Component c in obj.components)
+            {
+                c.Call("OnDestroy");
+                c.destroyed = true;
+            }
         }
 
         public static void DontDestroyOnLoad(GameObject target) { target.kept = true; }
