@@ -25,14 +25,18 @@ public class AudioSelected : MonoBehaviour, IPointerClickHandler
     public void OnPointerClick(PointerEventData eventData)
     {
         // The object's name decides the action: clicking On while 1 stores 0, and clicking Off
-        // while 0 stores 1.
+        // while 0 stores 1; the objects then show the new value at once.
         if (gameObject.name == "On" && PlayerPrefs.GetInt("Audio") == 1)
         {
             PlayerPrefs.SetInt("Audio", 0);
+            On.active = false;
+            Off.active = true;
         }
         else if (gameObject.name == "Off" && PlayerPrefs.GetInt("Audio") == 0)
         {
             PlayerPrefs.SetInt("Audio", 1);
+            On.active = true;
+            Off.active = false;
         }
     }
 }

@@ -14,12 +14,14 @@ public class JobTests : GameTest
         Assert.False(Shown("On"));
         Click("Off");
         Assert.Equal(1, PlayerPrefs.GetInt("Audio"));
+        Assert.True(Shown("On") && !Shown("Off"));
 
         Relaunch("Menu");
         Assert.True(Shown("On"));
         Assert.False(Shown("Off"));
         Click("On");
         Assert.Equal(0, PlayerPrefs.GetInt("Audio"));
+        Assert.True(Shown("Off") && !Shown("On"));
     }
 
     [Fact]
