@@ -14,6 +14,21 @@ public class ScoreUILabel : MonoBehaviour {
 	
 	private void Start()
 	{
+		// A load while signed out fails, so the boards load again once the player connects.
+		GooglePlayConnection.ActionPlayerConnected += OnPlayerConnected;
+		SA_Singleton<GooglePlayManager>.Instance.LoadLeaderBoards();
+	}
+	
+	private void OnDestroy()
+	{
+		if (!GooglePlayConnection.IsDestroyed)
+		{
+			GooglePlayConnection.ActionPlayerConnected -= OnPlayerConnected;
+		}
+	}
+	
+	private void OnPlayerConnected()
+	{
 		SA_Singleton<GooglePlayManager>.Instance.LoadLeaderBoards();
 	}
 	

@@ -102,8 +102,10 @@ public class GooglePlayManager : SA_Singleton<GooglePlayManager>
     public string currentAccount;
     readonly Dictionary<string, GPLeaderBoard> boards = new Dictionary<string, GPLeaderBoard>();
 
+    // Like the service, a request while signed out fails and loads nothing.
     public void LoadLeaderBoards()
     {
+        if (GooglePlayConnection.State != GPConnectionState.STATE_CONNECTED) return;
         boards.Clear();
         string setting = Environment.GetEnvironmentVariable("LEADERBOARDS") ?? "";
         foreach (string entry in setting.Split(';', StringSplitOptions.RemoveEmptyEntries))

@@ -119,6 +119,12 @@ public class JobTests : GameTest
         SetAccount("ali@example.com");
         Open("Menu");
         Assert.Equal("120", Label("ScoreValue"));
+
+        SetAccount(null);
+        Relaunch("Menu");
+        SetAccount("ali@example.com");
+        Click("Connect");
+        Assert.Equal("120", Label("ScoreValue"));
     }
 
     [Fact]
