@@ -25,6 +25,6 @@ public class GlobalGameManagerStatic : MonoBehaviour
         PlayerPrefs.SetInt("progress", 0);
         PlayerPrefs.SetInt("wasPlaying", 0);
 
-        DontDestroyOnLoad(gameObject.transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 }

@@ -43,7 +43,6 @@ namespace UnityEngine
     {
         public string name;
         public bool active = true;
-        public Transform transform;
         internal bool kept;
         internal readonly List<Component> components = new List<Component>();
 
@@ -51,7 +50,6 @@ namespace UnityEngine
         {
             this.name = name;
             Engine.objects.Add(this);
-            transform = AddComponent<Transform>();
         }
 
         public T AddComponent<T>() where T : Component, new()
@@ -89,8 +87,6 @@ namespace UnityEngine
             if (m != null) m.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
         }
     }
-
-    public class Transform : Component { }
 
     public class Behaviour : Component
     {
